@@ -98,8 +98,10 @@ namespace IpCalc
             else
             {
                 // oldState must still hold the previous mode here. It is updated only after the
-                // conversion.
+                // conversion. The guard is lifted once the converted text is written, so the
+                // result is written again in the new notation.
                 ChangeCurrentData(this.oldState, this.state);
+                this.IsInternalDoing = false;
                 ActionInputChange();
             }
 

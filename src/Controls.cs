@@ -66,7 +66,7 @@ namespace IpCalc
 
         private void CheckText()
         {
-            if (Null(Text))
+            if (Text.Null())
             {
                 BackColor = Color.Red;
             }

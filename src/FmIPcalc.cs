@@ -335,6 +335,9 @@ namespace IpCalc
         private void SegDGV_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // The segment plan is recomputed after each cell edit so the result reflects the grid.
+            // The edited row is committed first: Mono's grid otherwise cancels a new row that is
+            // still pending when it moves on, and fails.
+            itemsSegBindingSource.EndEdit();
             F4.SegmentCalculation();
         }
 
