@@ -297,6 +297,8 @@ namespace IpCalc
                 {
                     tabControl.SelectedIndex = 0;
                 }
+                // Handled keeps a focused tab strip from moving the tab a second time.
+                e.Handled = true;
             }
             // Ctrl+Tab without Shift moves back and wraps. With 5 tabs, index 0 goes to 4.
             if (e.Control && (false == e.Shift) && e.KeyCode == Keys.Tab)
@@ -309,6 +311,7 @@ namespace IpCalc
                 {
                     tabControl.SelectedIndex = tabControl.TabPages.Count - 1;
                 }
+                e.Handled = true;
             }
             // Because KeyPreview is set, Escape closes the form whichever control has focus.
             if (e.KeyCode == Keys.Escape)

@@ -233,9 +233,10 @@ namespace IpCalc.Tests
         {
             FmIPcalc fm = Ui.Open();
             TabControl tabs = Ui.Get<TabControl>(fm, "tabControl");
-            Ui.Key(fm, Keys.Control | Keys.Tab);
+            // Handled: the focused tab strip must not move the tab a second time.
+            Assert.True(Ui.Key(fm, Keys.Control | Keys.Tab).Handled);
             Assert.Equal(4, tabs.SelectedIndex);
-            Ui.Key(fm, Keys.Control | Keys.Shift | Keys.Tab);
+            Assert.True(Ui.Key(fm, Keys.Control | Keys.Shift | Keys.Tab).Handled);
             Assert.Equal(0, tabs.SelectedIndex);
             Ui.Key(fm, Keys.Control | Keys.Shift | Keys.Tab);
             Assert.Equal(1, tabs.SelectedIndex);

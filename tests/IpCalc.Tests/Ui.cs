@@ -112,10 +112,11 @@ namespace IpCalc.Tests
                 typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
         }
 
-        public static void Key(Form fm, Keys keys)
+        public static KeyEventArgs Key(Form fm, Keys keys)
         {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(fm, new object[] { new KeyEventArgs(keys) });
+            KeyEventArgs e = new KeyEventArgs(keys);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { e });
+            return e;
         }
     }
 
