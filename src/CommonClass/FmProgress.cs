@@ -14,18 +14,15 @@ namespace CommonClass
         /// </summary>
         public object Result { get; private set; }
 
-        private readonly object argument;
-
         public FmProgress(string message, DoWorkEventHandler doWork, object argument)
         {
             InitializeComponent();
             LblMessage.Text = message;
-            this.argument = argument;
             Worker.DoWork += doWork;
             Worker.ProgressChanged += (sender, e) => ProgressBar.Value = e.ProgressPercentage;
             Worker.RunWorkerCompleted += Worker_RunWorkerCompleted;
             BtnCancel.Click += (sender, e) => Worker.CancelAsync();
-            Shown += (sender, e) => Worker.RunWorkerAsync(this.argument);
+            Shown += (sender, e) => Worker.RunWorkerAsync(argument);
         }
 
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -28,7 +28,7 @@ namespace IpCalc.Tests
                     foreach (Control parent in new[] { page }.Concat(page.Controls.Cast<Control>()))
                     {
                         List<Control> shown = parent.Controls.Cast<Control>().Where(c => c.Visible).ToList();
-                        Assert.All(shown.Where(c => c is ButtonBase || c is GroupBox || c is LabelCustom && c.Name != "LabelResult"), c => Assert.NotEmpty(c.Text));
+                        Assert.All(shown.Where(c => c is ButtonBase || c is GroupBox || c is Label && c.Name != "LabelResult"), c => Assert.NotEmpty(c.Text));
                         Assert.All(shown, c => Assert.True(page.ClientRectangle.Contains(page.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), c.Name));
                         foreach (Control a in shown)
                             Assert.DoesNotContain(shown, b => b != a && a.Bounds.IntersectsWith(b.Bounds));

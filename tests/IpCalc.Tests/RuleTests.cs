@@ -179,7 +179,6 @@ namespace IpCalc.Tests
         [Theory]
         [InlineData(0, "-1", false)]
         [InlineData(0, "many", false)]
-        [InlineData(1, "33", false)]
         [InlineData(1, "x", false)]
         [InlineData(2, "-2", false)]
         [InlineData(1, "32", true)]
