@@ -69,14 +69,16 @@ namespace CommonClass
                 int end = m.Index + m.Length;
                 string len = "32";
                 Match pfx = Regex.Match(line.Substring(end), "^/([0-9]+)");
+                string maskLen = i + 1 < matches.Count && Regex.IsMatch(line.Substring(end, matches[i + 1].Index - end), @"^\s+$")
+                    ? GetPrefix(matches[i + 1].Value) : null;
                 if (pfx.Success)
                 {
                     len = pfx.Groups[1].Value;
                 }
-                else if (i + 1 < matches.Count && Regex.IsMatch(line.Substring(end, matches[i + 1].Index - end), @"^\s+$")
-                    && GetPrefix(matches[i + 1].Value) != null)
+                else if (maskLen != null)
                 {
-                    len = GetPrefix(matches[++i].Value);
+                    len = maskLen;
+                    i++;
                 }
                 if (CSSeg.CheckIP(m.Value, len))
                 {
