@@ -177,7 +177,12 @@ namespace IpCalc
                 column.Width = column.GetPreferredWidth(DataGridViewAutoSizeColumnMode.DisplayedCells, true);
             }
 
-            DC.SegDGV.Focus();
+            // Mono raises Enter again while the focus moves within the page, also on its way to the
+            // AcceptButton; taking it back into the grid then would skip the button's click.
+            if (!DC.SimulateTab.Contains(DC.MyForm.ActiveControl))
+            {
+                DC.SegDGV.Focus();
+            }
         }
 
 

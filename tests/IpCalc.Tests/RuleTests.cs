@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CommonClass;
 using IpCalc.Properties;
@@ -195,6 +196,21 @@ namespace IpCalc.Tests
                 Assert.Equal(accepted, Ui.EditCell(grid, grid.Rows.Cast<DataGridViewRow>().Single(c => c.DataBoundItem == item).Index, column, text));
                 Assert.Equal(accepted ? 0 : 1, messages());
                 grid.CancelEdit();
+            }
+        }
+
+        [Fact]
+        public void SegmentTab_EnterPressesSimulateFromTheTabStrip()
+        {
+            using (FmIPcalc fm = Ui.Open())
+            {
+                Ui.Tab(fm, "SegmentTab");
+                Ui.Get<TabControl>(fm, "tabControl").Focus();
+                Application.DoEvents();
+                bool shown = false;
+                Ui.WhenShown<FmSimulate>(fs => { shown = true; fs.Close(); });
+                typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { Keys.Enter });
+                Assert.True(shown);
             }
         }
 
