@@ -54,10 +54,11 @@ namespace IpCalc
         {
             // Shift_JIS counts a double-byte character as two bytes, so the target length shrinks
             // by the extra bytes. For example, "あa" is 3 bytes and 2 chars, so it pads to
-            // PadLength-1 chars, which is PadLength bytes wide.
+            // PadLength-1 chars, which is PadLength bytes wide. A string already wider is returned
+            // unchanged.
             int calc = PadLength - (Encoding.GetEncoding("Shift_JIS").GetByteCount(TargetString) - TargetString.Length);
 
-            return TargetString.PadRight(calc, padChar);
+            return TargetString.PadRight(Math.Max(calc, 0), padChar);
         }
 
         /// <summary>

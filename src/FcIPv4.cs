@@ -192,7 +192,7 @@ namespace IpCalc
         public void SegmentCalculation()
         {
             // 必要なセグの数を集計
-            int totalSeg = DC.BindList.Sum(c => c.GetRequiredNodes());
+            long totalSeg = DC.BindList.Sum(c => c.GetRequiredNodes());
             // 2進数に文字列に変更
             string bin = Convert.ToString(totalSeg, 2);
             // 0の個数
@@ -233,7 +233,7 @@ namespace IpCalc
                 // The block size is 2^(32-does), built as a binary string. A /23 gives "1" plus 9
                 // zeros = 512. For 300 nodes the label shows total 512, nodes 300, remains 212.
                 string num = "1".PadRight(32 - does + 1, '0');
-                int total = Convert.ToInt32(num, 2);
+                long total = Convert.ToInt64(num, 2);
                 // ラベル表示
                 DC.LabelSimulateResult.Text = $"{Properties.Resources.Total} = {total},  {Properties.Resources.Nodes} = {totalSeg},  {Properties.Resources.Remains} = {total - totalSeg}";
             }

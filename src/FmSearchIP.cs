@@ -30,9 +30,10 @@ namespace IpCalc {
             if (saveFile.Null() == true) {
                 return;
             }
-            var wb = new XLWorkbook();
-            ExDGV.Export(SearchIPDGV, wb, Properties.Resources.SegmentList);
-            wb.SaveAs(saveFile);
+            using (var wb = new XLWorkbook()) {
+                ExDGV.Export(SearchIPDGV, wb, Properties.Resources.SegmentList);
+                wb.SaveAs(saveFile);
+            }
             MessageBox.Show(Properties.Resources.Finish);
         }
 

@@ -35,7 +35,7 @@ namespace IpCalc
         /// <summary>
         /// Returns 0 while no prefix is set or the segment count is 0.
         /// </summary>
-        public int GetRequiredNodes()
+        public long GetRequiredNodes()
         {
             if (_Prefix == 0 || _Segs == 0)
             {
@@ -44,7 +44,7 @@ namespace IpCalc
 
             // Block size is 2^(32 - prefix) addresses times segment count: /24 with 3 segments
             // gives 256 * 3 = 768.
-            return Convert.ToInt32("1".PadRight(33 - _Prefix, '0'), 2) * _Segs;
+            return Convert.ToInt64("1".PadRight(33 - _Prefix, '0'), 2) * _Segs;
         }
 
         private void SetSegs(String value)
@@ -70,7 +70,7 @@ namespace IpCalc
 
                     // Usable hosts exclude network and broadcast, so /24 gives 256 - 2 = 254; /32
                     // counts as one host.
-                    var _rawHosts = Convert.ToInt32("1".PadRight(33 - _intValue, '0'), 2);
+                    var _rawHosts = Convert.ToInt64("1".PadRight(33 - _intValue, '0'), 2);
 
                     if (_rawHosts < 2)
                     {
@@ -78,7 +78,7 @@ namespace IpCalc
                     }
                     else
                     {
-                        _Hosts = _rawHosts - 2;
+                        _Hosts = (int)(_rawHosts - 2);
                     }
                 }
             }

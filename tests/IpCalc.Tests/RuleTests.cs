@@ -328,6 +328,7 @@ namespace IpCalc.Tests
             Assert.Equal("abc", "abc".Increment(1));
             Assert.Equal("", "123".TrimInt());
             Assert.Equal("ab  ", "ab".PadRightB(4));
+            Assert.Equal("あいう", "あいう".PadRightB(2));
             Assert.Equal(0, ((string)null).CountChar('a'));
             Assert.Equal(5, ((string)null).ParseEx(5));
         }
