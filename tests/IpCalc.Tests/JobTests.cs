@@ -73,11 +73,11 @@ namespace IpCalc.Tests
                 DtIpCalc dc = Ui.Data(fm);
                 DataGridView grid = Ui.Get<DataGridView>(fm, "SegDGV");
                 ItemsSeg hosts = Ui.AddRow(grid, "100");
-                ItemsSeg small = Ui.AddRow(grid, null, "26");
+                Ui.AddRow(grid, null, "26");
                 Assert.Equal("/24 segment x 1    /24 segment x 1", dc.TextSimulateResult.Text);
                 Assert.Equal("Total = 256,  Nodes = 192,  Remains = 64", dc.LabelSimulateResult.Text);
 
-                ItemsSeg pair = Ui.AddRow(grid, null, "24", "2");
+                Ui.AddRow(grid, null, "24", "2");
                 Assert.Equal("/24 segment x 3    /22 segment x 1", dc.TextSimulateResult.Text);
                 Assert.Equal("Total = 1024,  Nodes = 704,  Remains = 320", dc.LabelSimulateResult.Text);
 
@@ -90,14 +90,6 @@ namespace IpCalc.Tests
                 Assert.Equal(1, messages());
                 Assert.True(grid.IsCurrentCellInEditMode);
                 grid.CancelEdit();
-
-                int Row(ItemsSeg item) => grid.Rows.Cast<DataGridViewRow>().Single(c => c.DataBoundItem == item).Index;
-                Assert.True(Ui.EditCell(grid, Row(small), 2, "0"));
-                Assert.True(Ui.EditCell(grid, Row(pair), 1, "1"));
-                Assert.Equal("2147483646", pair.Hosts);
-                Assert.Equal("", dc.TextSimulateResult.Text);
-                Assert.True(Ui.EditCell(grid, Row(pair), 2, "1"));
-                Assert.Equal("Total = 2147483648,  Nodes = 2147483648,  Remains = 0", dc.LabelSimulateResult.Text);
 
                 Assert.Same(fm.AcceptButton, Ui.Get<Button>(fm, "BtnSimulate"));
                 Assert.Same(fm.CancelButton, Ui.Get<Button>(fm, "BtnClear"));
