@@ -39,13 +39,13 @@ namespace IpCalc
             int index = 0;
             // Percent step per file, in whole numbers. With 3 files the step is 33, and progress
             // is reported before each file as 0, 33, 66.
-            int tmpper = 100 / SearchFiles.Length;
+            int step = 100 / SearchFiles.Length;
             List<ItemsSearchIP> retList = new List<ItemsSearchIP>();
             foreach (string file in SearchFiles)
             {
                 // Progress is reported before the file is read, so it counts files started, not
                 // files finished.
-                bw.ReportProgress(tmpper * index);
+                bw.ReportProgress(step * index);
                 index++;
                 // キャンセルされたか調べる
                 if (bw.CancellationPending)
@@ -113,19 +113,19 @@ namespace IpCalc
             {
                 // Each found address is checked against the target networks in DC.SegsIPv6 order.
                 // The break on the first match means one address gives at most one row.
-                foreach (var SegsIPv6 in DC.SegsIPv6)
+                foreach (var seg in DC.SegsIPv6)
                 {
                     //目的別が含む場合
                     if (state == 1)
                     {
                         // State 1 rebuilds the target at the found prefix. Equal networks mean the
                         // target lies inside the found block.
-                        CsIPv6seg hostSeg = new CsIPv6seg(SegsIPv6.ShortNetwork, tmp.Prefix);
+                        CsIPv6seg hostSeg = new CsIPv6seg(seg.ShortNetwork, tmp.Prefix);
                         if (hostSeg.ShortNetwork != tmp.ShortNetwork)
                         {
                             continue;
                         }
-                        AddretList(tmp, SegsIPv6);
+                        AddretList(tmp, seg);
                         break;
                     }
                     //Networkが小さい場合
@@ -133,25 +133,25 @@ namespace IpCalc
                     {
                         // State 0 is the reverse: the found block is rebuilt at the target prefix,
                         // so it matches when it lies inside the target.
-                        CsIPv6seg netSeg = new CsIPv6seg(tmp.ShortNetwork, SegsIPv6.Prefix);
-                        if (netSeg.ShortNetwork != SegsIPv6.ShortNetwork)
+                        CsIPv6seg netSeg = new CsIPv6seg(tmp.ShortNetwork, seg.Prefix);
+                        if (netSeg.ShortNetwork != seg.ShortNetwork)
                         {
                             continue;
                         }
-                        AddretList(tmp, SegsIPv6);
+                        AddretList(tmp, seg);
                         break;
                     }
                     // Any other state accepts either direction, trying target-inside-found first.
-                    CsIPv6seg tmp1 = new CsIPv6seg(SegsIPv6.ShortNetwork, tmp.Prefix);
+                    CsIPv6seg tmp1 = new CsIPv6seg(seg.ShortNetwork, tmp.Prefix);
                     if (tmp1.ShortNetwork == tmp.ShortNetwork)
                     {
-                        AddretList(tmp, SegsIPv6);
+                        AddretList(tmp, seg);
                         break;
                     }
-                    CsIPv6seg tmp2 = new CsIPv6seg(tmp.ShortNetwork, SegsIPv6.Prefix);
-                    if (tmp2.ShortNetwork == SegsIPv6.ShortNetwork)
+                    CsIPv6seg tmp2 = new CsIPv6seg(tmp.ShortNetwork, seg.Prefix);
+                    if (tmp2.ShortNetwork == seg.ShortNetwork)
                     {
-                        AddretList(tmp, SegsIPv6);
+                        AddretList(tmp, seg);
                         break;
                     }
                 }

@@ -30,14 +30,14 @@ namespace IpCalc
             // Integer division: 3 files give 33 per file. More than 100 files give 0, so progress
             // stays at 0. ActionStartSearch has already returned for an empty folder, so the
             // divisor is never zero.
-            int maxCount = 100 / this.SearchFiles.Length;
+            int step = 100 / this.SearchFiles.Length;
             List<ItemsSearchIP> searchIpList = new List<ItemsSearchIP>();
 
             foreach (string file in this.SearchFiles)
             {
-                // Progress is reported before each file, so the last value sent is maxCount times
+                // Progress is reported before each file, so the last value sent is step times
                 // (files - 1).
-                bgWorker.ReportProgress(maxCount * count);
+                bgWorker.ReportProgress(step * count);
                 count++;
                 // Cancellation is checked only between files, never inside one.
                 if (bgWorker.CancellationPending)

@@ -196,7 +196,7 @@ namespace IpCalc
             // 2進数に文字列に変更
             string bin = Convert.ToString(totalSeg, 2);
             // 0の個数
-            int does = 0;
+            int prefix = 0;
 
             // もし先頭が1で、残り0のみの場合１を追加
             if (Regex.IsMatch(bin, "^10+$"))
@@ -204,15 +204,15 @@ namespace IpCalc
                 // An exact power of two fits a block of its own size. For example, 256 is 9 binary
                 // digits, giving 33-9=/24 with 256 addresses. For 300, also 9 digits, the result
                 // is 32-9=/23 with 512 addresses.
-                does = 33 - bin.Length;
+                prefix = 33 - bin.Length;
             }
             else
             {
-                does = 32 - bin.Length;
+                prefix = 32 - bin.Length;
             }
             // 256以上の場合拡張補正コード
             int extendSeg = 1;
-            if (does < 24)
+            if (prefix < 24)
             {
                 // Above a /24, the count of /24 blocks is rounded up: 300 nodes need
                 // ceil(300/256)=2.
@@ -221,7 +221,7 @@ namespace IpCalc
 
 
             // 結果表示
-            if (does < 1)
+            if (prefix < 1)
             {
                 // When no prefix of 1 or more results, both result fields are emptied.
                 DC.TextSimulateResult.Text = "";
@@ -229,10 +229,10 @@ namespace IpCalc
             }
             else
             {
-                DC.TextSimulateResult.Text = $"/24 {Properties.Resources.Segment} x {extendSeg.ToString()}    /{does.ToString()} {Properties.Resources.Segment} x 1";
-                // The block size is 2^(32-does), built as a binary string. A /23 gives "1" plus 9
+                DC.TextSimulateResult.Text = $"/24 {Properties.Resources.Segment} x {extendSeg.ToString()}    /{prefix.ToString()} {Properties.Resources.Segment} x 1";
+                // The block size is 2^(32-prefix), built as a binary string. A /23 gives "1" plus 9
                 // zeros = 512. For 300 nodes the label shows total 512, nodes 300, remains 212.
-                string num = "1".PadRight(32 - does + 1, '0');
+                string num = "1".PadRight(32 - prefix + 1, '0');
                 long total = Convert.ToInt64(num, 2);
                 // ラベル表示
                 DC.LabelSimulateResult.Text = $"{Properties.Resources.Total} = {total},  {Properties.Resources.Nodes} = {totalSeg},  {Properties.Resources.Remains} = {total - totalSeg}";

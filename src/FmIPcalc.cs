@@ -148,21 +148,21 @@ namespace IpCalc
             if (FF.HasError == false)
             {
                 // The mode code is 2 for both, 0 for containing and 1 for contained. If no radio
-                // is checked, size stays 0.
-                int size = 0;
+                // is checked, ret stays 0.
+                int ret = 0;
                 if (RadioBoth.Checked)
                 {
-                    size = FF.ActionStartSearch(2);
+                    ret = FF.ActionStartSearch(2);
                 }
                 else if (RadioContaining.Checked)
                 {
-                    size = FF.ActionStartSearch(0);
+                    ret = FF.ActionStartSearch(0);
                 }
                 else if (RadioContained.Checked)
                 {
-                    size = FF.ActionStartSearch(1);
+                    ret = FF.ActionStartSearch(1);
                 }
-                Msg(size);
+                Msg(ret);
             }
             else
             {
